@@ -1,0 +1,33 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+/// <summary>
+/// Two subtractions in a row; negative operands are shown in parentheses, for example 5-(-3)-4 = 4.
+/// </summary>
+public class EntRest3 : MonoBehaviour
+{
+    public Text TextEnunciado;
+
+    public void Start()
+    {
+        EstablecerProblema();
+    }
+
+    void EstablecerProblema()
+    {
+        int num1 = Random.Range(-99, 100);
+        string num1A = string.Empty + num1;
+        int num2 = Random.Range(-99, 100);
+        string num2A = string.Empty + num2;
+        int num3 = Random.Range(-99, 100);
+        string num3A = string.Empty + num3;
+
+        if (num2 < 0)
+            num2A = "("+ num2+ ")";
+        if(num3<0)
+            num3A = "(" + num3 + ")";
+        ControladorPaneles.Respuesta = num1 - num2-num3;
+        ContrPanelUno.Respuesta = ControladorPaneles.Respuesta;
+        TextEnunciado.text = string.Empty + num1A +"-"+ num2A+"-"+num3A;
+    }
+}
