@@ -63,7 +63,7 @@ public class ArPanel : MonoBehaviour {
 				// A hit adds 0.03 of bar and a miss removes 0.15, so one miss costs as much as
 				// five hits earn.
 				BarraVida.fillAmount=BarraVida.fillAmount+.03f; 
-				GetComponent<PanelUno>().Start();	
+				GetComponent<ArPanel>().Start();	
 			}
 			else{ 
 				ImgCorrecto.GetComponent<Image>().sprite=Mal;
@@ -72,7 +72,7 @@ public class ArPanel : MonoBehaviour {
 				Final.Puntaje1-=5f;
 				Puntaje.text = string.Empty+Final.Puntaje1;
 				BarraVida.fillAmount=BarraVida.fillAmount-0.15f;
-				GetComponent<PanelUno>().Start();	
+				GetComponent<ArPanel>().Start();	
 			}
 		}
 	}

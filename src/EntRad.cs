@@ -14,12 +14,11 @@ public class EntRad : MonoBehaviour
     void EstablecerProblema()
     {
 
-        // The radicand is built as b to the power n, so the root is always exactly b. An even
-        // index with negative b still gives a positive m, and then b is not the usual principal
-        // root.
+        // The radicand is built as b to the power n, so the root is always exactly b. With an even
+        // index b is drawn from 0..5, so that b is the principal root.
         int n = Random.Range(2, 6);
         int m = 1;
-        int b = Random.Range(-5, 6);
+        int b = Random.Range(n % 2 == 0 ? 0 : -5, 6);
         for (int i = 0; i < n; i++)
         {
             m = m * b;

@@ -11,7 +11,7 @@ public class ProbEcuacion1x1 : MonoBehaviour
     public Text TextEnunciado;
  
     // Start is called before the first frame update
-    void Start()
+    public void Start()
     {
         EstablecerProblema();
     }

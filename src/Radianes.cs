@@ -23,7 +23,7 @@ public class Radianes : MonoBehaviour
     private int[] divisores180;
 
     // Start is called before the first frame update
-    void Start()
+    public void Start()
     {
         // Trial divisors used to reduce B/A. The largest A is 180, so these primes cover every
         // factor that can occur.

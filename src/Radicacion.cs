@@ -12,7 +12,7 @@ public class Radicacion : MonoBehaviour
     public Text TextRadicando;
 
     // Start is called before the first frame update
-    void Start()
+    public void Start()
     {
         EstablecerProblema();
     }

@@ -24,7 +24,7 @@ public class TendenciaCentral : MonoBehaviour
 
     public int[] num;
     // Start is called before the first frame update
-    void Start()
+    public void Start()
     {
         Textnumeros = new Text[] {num1, num2, num3, num4, num5, num6, num7, num8,
         num9, num10};

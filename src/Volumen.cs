@@ -24,7 +24,7 @@ public class Volumen : MonoBehaviour
     public GameObject Esfera;
     private GameObject[] Figuras;
     // Start is called before the first frame update
-    void Start()
+    public void Start()
     {
         // The order here must match the cambio values below, because Figuras[cambio] is the shown
         // solid.
