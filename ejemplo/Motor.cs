@@ -61,9 +61,9 @@ public class Motor
         {
             metodo.Invoke(script, argumentos.Length == 0 ? null : argumentos);
         }
-        catch (TargetInvocationException e)
+        catch (Exception e)
         {
-            Console.WriteLine("Excepción en " + script.GetType().Name + "." + metodo.Name + ": " + e.InnerException.Message);
+            Console.WriteLine("Excepción en " + script.GetType().Name + "." + metodo.Name + ": " + (e.InnerException ?? e).Message);
         }
     }
 
@@ -99,7 +99,7 @@ public class Motor
     {
         if (script == null)
             return false;
-        MethodInfo metodo = script.GetType().GetMethod(miembro);
+        MethodInfo metodo = script.GetType().GetMethods().FirstOrDefault(m => m.Name == miembro);
         if (metodo != null)
         {
             int numero = 0;
