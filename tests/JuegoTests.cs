@@ -95,6 +95,7 @@ public class JuegoTests
             Assert.Same(siguiente, motor.Activo(otro));
             Ayuda.Campo<Text>(siguiente, "TextResp").text = "" + (ControladorPaneles.Respuesta + 1);
             motor.Ejecutar(otro + ".CorroborarEleccion");
+            Assert.Equal("", Ayuda.Campo<Text>(siguiente, "TextResp").text);
         }
         Assert.Equal("-35", Ayuda.Campo<Text>(siguiente, "Puntaje").text);
         Assert.Equal("Final", motor.Escena);
