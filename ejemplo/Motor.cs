@@ -14,7 +14,7 @@ using UnityEngine.UI;
 public class Motor
 {
     // Seconds of play in one frame.
-    public const float Cuadro = 0.05f;
+    const float Cuadro = 0.05f;
     public string Escena;
     List<GameObject> raices;
     readonly HashSet<MonoBehaviour> iniciados = new HashSet<MonoBehaviour>();
