@@ -42,15 +42,19 @@ public class Motor
         // Activity is read at each call, so an object that an earlier Start hid is not started.
         foreach (MonoBehaviour script in scripts)
             if (script.gameObject.activeInHierarchy && iniciados.Add(script))
-                Llamar(script, script.GetType().GetMethod("Start", BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance, Type.EmptyTypes));
+                Llamar(script, Propio(script, "Start"));
         foreach (MonoBehaviour script in scripts)
             if (script.gameObject.activeInHierarchy && iniciados.Contains(script))
-                Llamar(script, script.GetType().GetMethod("Update", BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance, Type.EmptyTypes));
+                Llamar(script, Propio(script, "Update"));
         if (SceneManager.escenaPedida == null)
             return false;
         Cargar(SceneManager.escenaPedida);
         return true;
     }
+
+    // The engine calls Start and Update whether they are public or not.
+    static MethodInfo Propio(MonoBehaviour script, string nombre) =>
+        script.GetType().GetMethod(nombre, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance, Type.EmptyTypes);
 
     // An exception thrown by a script is printed and play goes on.
     static void Llamar(MonoBehaviour script, MethodInfo metodo, params object[] argumentos)

@@ -147,7 +147,8 @@ public class JuegoTests
         return (motor, (ArPitagoras)motor.Activo("ArPitagoras"));
     }
 
-    static string Lado(GameObject texto) => texto.GetComponent<TextMesh>().text;
+    // The triangle's labels: shadow, height, hypotenuse.
+    static string[] Lados(ArPitagoras juego) => new[] { juego.Textbas, juego.Textalt, juego.Texthip }.Select(t => t.GetComponent<TextMesh>().text).ToArray();
 
     [Fact]
     public void ArPitagoras_el_enunciado_y_el_triangulo_coinciden_con_la_respuesta()
@@ -156,7 +157,7 @@ public class JuegoTests
         Assert.Equal("Ana", juego.Nombre.text);
         for (int ronda = 1; ronda <= 30; ronda++)
         {
-            string[] lados = { Lado(juego.Textbas), Lado(juego.Textalt), Lado(juego.Texthip) };
+            string[] lados = Lados(juego);
             Assert.All(lados.Where(l => l != "?"), l => Assert.Contains(l + " metros", juego.TextEnunciado.text));
             juego.TextResp.text = "" + Ayuda.Lado(lados[0], lados[1], lados[2]);
             motor.Ejecutar("ArPitagoras.CorroborarEleccion");
@@ -171,7 +172,8 @@ public class JuegoTests
     {
         var (motor, juego) = Pitagoras(grupo);
         string antes = PlayerPrefs.GetString("Informe" + grupo);
-        juego.TextResp.text = "" + Ayuda.Lado(Lado(juego.Textbas), Lado(juego.Textalt), Lado(juego.Texthip));
+        string[] lados = Lados(juego);
+        juego.TextResp.text = "" + Ayuda.Lado(lados[0], lados[1], lados[2]);
         motor.Ejecutar("ArPitagoras.CorroborarEleccion");
         Assert.True(juego.PanelAutoeficacia.activeSelf);
         Assert.StartsWith("¡¡¡", juego.PanelAutoeficacia.GetComponent<Autoeficacia>().TextoMensaje.text);
