@@ -1,6 +1,6 @@
 // Plays the engine's part: builds each scene that the scripts load by name, with the objects that their
 // public fields reference. Unity's scenes are not rebuilt: a field's object is a child of the object of
-// the script that holds it, and every object is a UI object.
+// the script that holds it, or of the figure or panel that it lies on, and every object is a UI object.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -24,6 +24,18 @@ public static class Escenas
     static readonly Dictionary<string, Type> Portadores = new Dictionary<string, Type> {
         { "Panel1", typeof(Panel1) }, { "Panel2", typeof(Panel2) }, { "PanelAutoeficacia", typeof(Autoeficacia) },
         { "Texthip", typeof(TextMesh) }, { "Textbas", typeof(TextMesh) }, { "Textalt", typeof(TextMesh) } };
+
+    // Field objects that lie on a figure or panel of the same script: the figure's field, then theirs.
+    static readonly Dictionary<Type, string[]> Sobre = new Dictionary<Type, string[]> {
+        { typeof(Perimetro), new[] { "Cuadrilatero TextLadoP TextLadoG", "Triangulo TextLado1 TextLado2 TextLado3" } },
+        { typeof(Area), new[] { "Cuadrilatero TextLadoP TextLadoG", "Triangulo TextBase TextAltura" } },
+        { typeof(Volumen), new[] { "Cubo TCubo1 TCubo2 TCubo3", "Prisma TPrismabase TPrismaprofun TPrismaaltura",
+            "Piramide TPiramideBase TPiramideAltura", "Esfera TEsferaRadio" } },
+        { typeof(Area2), new[] { "Trapecio TextBaseSup TextBaseInf TextAlt", "Paralelogramo TextBaseInf2 TextAlt2", "Rombo TextDiagon1 TextDiagon2" } },
+        { typeof(Perimetro2), new[] { "Trapecio TextBaseSup TextBaseInf TextLado", "Paralelogramo TextBaseInf2 TextLado2", "Rombo TextDiagon" } },
+        { typeof(Radianes), new[] { "Radian TextNum TextDen", "Grado TextNum2 TextDen2 TextGrado" } },
+        { typeof(ArPitagoras), new[] { "GOArbol Arbol ArbolS", "GOColumna Columna ColumnaS", "GOCasa Casa CasaS",
+            "GOEdificio Edificio EdificioS", "PanelProblema TextEnunciado" } } };
 
     public static List<GameObject> Construir(string escena)
     {
@@ -50,7 +62,7 @@ public static class Escenas
                 return Raices(controlador);
             case "ARPitagoras":
                 var pitagoras = (ArPitagoras)Construir(typeof(ArPitagoras), "ArPitagoras");
-                Teclado(pitagoras);
+                Teclado(pitagoras, pitagoras.PanelBotones.transform);
                 // The panels start closed, as the script's flags say.
                 pitagoras.PanelBotones.SetActive(false);
                 pitagoras.PanelProblema.SetActive(false);
@@ -106,14 +118,23 @@ public static class Escenas
             else if (typeof(Component).IsAssignableFrom(clase))
                 campo.SetValue(script, Construir(clase, campo.Name, objeto.transform));
         }
+        foreach (string[] nombres in Sobre.GetValueOrDefault(tipo, new string[0]).Select(fila => fila.Split(' ')))
+            foreach (string hijo in nombres.Skip(1))
+                Lugar(script, hijo).parent = Lugar(script, nombres[0]);
         return script;
     }
 
-    // The keypad writes into the TextResp of the script that it sits under.
-    static void Teclado(Component panel)
+    static Transform Lugar(Component script, string campo)
+    {
+        object valor = script.GetType().GetField(campo).GetValue(script);
+        return valor is GameObject objeto ? objeto.transform : ((Component)valor).transform;
+    }
+
+    // The keypad writes into the TextResp of the script that it sits under, and lies on that script or on padre.
+    static void Teclado(Component panel, Transform padre = null)
     {
         var botones = new GameObject("Botones", typeof(RectTransform), typeof(BotonesPanel)).GetComponent<BotonesPanel>();
-        botones.transform.parent = panel.transform;
+        botones.transform.parent = padre ?? panel.transform;
         botones.TextResp = (Text)panel.GetType().GetField("TextResp").GetValue(panel);
     }
 
