@@ -51,9 +51,10 @@ public class ArPanel : MonoBehaviour {
 	public void CorroborarEleccion(){
 		
 		if(TextResp.text!=string.Empty){
-			// Convert.ToInt32 throws on text that is not an integer.
-			int num=System.Convert.ToInt32(TextResp.text);
-			if(ContrPanelUno.Respuesta==num){
+			// Text that is not an integer counts as a miss.
+			int num;
+			bool esNumero=int.TryParse(TextResp.text, out num);
+			if(esNumero && ContrPanelUno.Respuesta==num){
 				ImgCorrecto.GetComponent<Image>().sprite=Bien;
 				
 				Final.EjeResueltos1++;

@@ -121,9 +121,10 @@ public class ArPitagoras : MonoBehaviour {
 			
 			PanelAutoeficacia.SetActive(true);
 			
-			// Convert.ToInt32 throws on non-numeric input.
-			int num=System.Convert.ToInt32(TextResp.text);
-			if(Respuesta==num){
+			// Non-numeric input counts as a miss.
+			int num;
+			bool esNumero=int.TryParse(TextResp.text, out num);
+			if(esNumero && Respuesta==num){
 				PanelAutoeficacia.GetComponent<Autoeficacia>().Andamiaje(1);
 				ImgCorrecto.GetComponent<Image>().sprite=Bien;
 				
@@ -155,8 +156,9 @@ public class ArPitagoras : MonoBehaviour {
 			
 			PanelAutoeficacia.SetActive(true);
 			
-			int num=System.Convert.ToInt32(TextResp.text);
-			if(Respuesta==num){
+			int num;
+			bool esNumero=int.TryParse(TextResp.text, out num);
+			if(esNumero && Respuesta==num){
 				PanelAutoeficacia.GetComponent<Autoeficacia>().Andamiaje(1);
 				ImgCorrecto.GetComponent<Image>().sprite=Bien;
 				
@@ -181,8 +183,9 @@ public class ArPitagoras : MonoBehaviour {
 			pause=true;
 		}//*******************************901************************************
 		if(TextResp.text!=string.Empty && Menu.gradoInt==901){
-			int num=System.Convert.ToInt32(TextResp.text);
-			if(Respuesta==num){
+			int num;
+			bool esNumero=int.TryParse(TextResp.text, out num);
+			if(esNumero && Respuesta==num){
 				ImgCorrecto.GetComponent<Image>().sprite=Bien;
 				
 				Final.EjeResueltos1++;

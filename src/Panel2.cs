@@ -85,11 +85,12 @@ public class Panel2 : MonoBehaviour
 
     public void CorroborarEleccion()
     {
-        // Empty input is ignored; any other text must parse as an integer or this throws.
+        // Empty input is ignored; text that is not an integer counts as a wrong answer.
         if (TextResp.text != string.Empty)
         {
-            int texto = System.Convert.ToInt32(TextResp.text);
-            if (ControladorPaneles.Respuesta == texto)
+            int texto;
+            bool esNumero = int.TryParse(TextResp.text, out texto);
+            if (esNumero && ControladorPaneles.Respuesta == texto)
             {
                 ImgCorrecto.GetComponent<Image>().sprite = Bien;
                 Final.EjeResueltos2++;

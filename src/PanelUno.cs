@@ -89,15 +89,16 @@ public class PanelUno : MonoBehaviour
 
     public void CorroborarEleccion() //Verificar la respuesta del estudiante y generar un mensaje en pantalla
     {
-        // An empty entry is ignored so that Convert.ToInt32 is never called on it.
+        // An empty entry is ignored.
         if (TextResp.text != string.Empty)
         {
-            // Convert.ToInt32 throws on text that is not a whole number, such as a lone "-" or a
-            // value out of int range.
-            int respuesta = System.Convert.ToInt32(TextResp.text);
+            // Text that is not a whole number, such as a lone "-" or a value out of int range,
+            // counts as a miss.
+            int respuesta;
+            bool esNumero = int.TryParse(TextResp.text, out respuesta);
             // Checks against ContrPanelUno.Respuesta, which every problem generator sets to the
             // same value as ControladorPaneles.Respuesta.
-            if (ContrPanelUno.Respuesta == respuesta)
+            if (esNumero && ContrPanelUno.Respuesta == respuesta)
             {
                 ImgCorrecto.GetComponent<Image>().sprite = Bien; //si acierta 
                 Final.EjeResueltos1++;  //Conteo ejercicios resueltos 
