@@ -49,16 +49,16 @@ public class Menu : MonoBehaviour
     public Toggle Sucesiones;
     public Text TextTema;
     public GameObject Resumen;
-    private Toggle[] Toogles;
+    private Toggle[] Toggles;
     public int[] aux;
     // Start is called before the first frame update
     public void Start()
     {
         // Order must match Temas, and the panels' TipoProblema arrays and Activar indices: a
         // toggle's position is the topic id used everywhere else.
-        Toogles = new Toggle[] {Potenciacion, Radicacion, Logaritmacion, Perimetro, Area, Pitagoras, Volumen, Ecuaciones2x2, Ecuaciones1x1, FracSuma, FracResta, FracMulti, FracDiv, ProbEcuaciones1x1, ProbEcuaciones2x2, EntSuma, EntResta, EntMultip, EntDivi, EntSuma3, EntResta3, EntMultip3, EntPot, Area2, Perimetro2, Radian, Tendencia, MCD, MCM, FracPot, FracRad, Sucesiones};
+        Toggles = new Toggle[] {Potenciacion, Radicacion, Logaritmacion, Perimetro, Area, Pitagoras, Volumen, Ecuaciones2x2, Ecuaciones1x1, FracSuma, FracResta, FracMulti, FracDiv, ProbEcuaciones1x1, ProbEcuaciones2x2, EntSuma, EntResta, EntMultip, EntDivi, EntSuma3, EntResta3, EntMultip3, EntPot, Area2, Perimetro2, Radian, Tendencia, MCD, MCM, FracPot, FracRad, Sucesiones};
 
-        // Indexed by the same topic id as Toogles, so TemaSeleccionado(k) shows the title for
+        // Indexed by the same topic id as Toggles, so TemaSeleccionado(k) shows the title for
         // toggle k.
         Temas = new string[] {"Potenciación de números naturales", "Radicación de números naturales", "Logaritmación de números naturales", "Perímetro",
         "Área",  "Teorema de Pitágoras",  "Volumen", "Ecuaciones 2x2", "Ecuación de primer grado", "Adición de Fraccionarios", "Sustracción de Fraccionarios", "Producto de Fraccionarios",
@@ -67,8 +67,8 @@ public class Menu : MonoBehaviour
 
         // One slot per topic; Empezar fills the front with selected ids and leaves -1 after
         // DimProblemas.
-        Problemas = new int[Toogles.Length];
-        aux = new int[Toogles.Length];
+        Problemas = new int[Toggles.Length];
+        aux = new int[Toggles.Length];
     }
 
     public void Empezar()
@@ -83,7 +83,7 @@ public class Menu : MonoBehaviour
         // {2, 5, -1, ...} and DimProblemas = 2.
         for (int i = 0; i < Problemas.Length; i++)
         {
-            if (Toogles[i].GetComponent<Toggle>().isOn)
+            if (Toggles[i].GetComponent<Toggle>().isOn)
             {
                 Problemas[DimProblemas] = i;
                 DimProblemas++;     
@@ -158,7 +158,7 @@ public class Menu : MonoBehaviour
     {
         // Only reacts when the toggle was turned on, so switching a topic off leaves the summary
         // unchanged.
-        if (Toogles[k].GetComponent<Toggle>().isOn)
+        if (Toggles[k].GetComponent<Toggle>().isOn)
         {
             // Hiding then showing the summary re-triggers its activation for each new topic.
             Resumen.gameObject.SetActive(false);

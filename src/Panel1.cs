@@ -58,7 +58,7 @@ public class Panel1 : MonoBehaviour
         // Drain time comes from Final.Tiempo1, set from the menu difficulty.
         Velocidad = Final.Tiempo1;
 
-        // Order must match Menu.Toogles and the indices in Activar, since Menu.Problemas stores
+        // Order must match Menu.Toggles and the indices in Activar, since Menu.Problemas stores
         // those positions.
         TipoProblema = new GameObject[] {GOPotenciacion, GORadicacion, GOLogaritmacion, GOPerimetro, GOArea, GOPitagoras, GOVolumen, GOEcuaciones2x2, GOEcuaciones1x1, 
         GOFracSuma, GOFracResta, GOFracMulti, GOFracDiv, GoProbEcuaciones1x1, GoProbEcuaciones2x2, GOEntSuma, GOEntResta, GOEntMulti, GOEntDiv,

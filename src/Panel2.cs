@@ -59,7 +59,7 @@ public class Panel2 : MonoBehaviour
         // drain at the same rate.
         Velocidad = Final.Tiempo2;
 
-        // Order must match Menu.Toogles and the indices in Activar, since Menu.Problemas stores
+        // Order must match Menu.Toggles and the indices in Activar, since Menu.Problemas stores
         // those positions.
         TipoProblema = new GameObject[] {GOPotenciacion, GORadicacion, GOLogaritmacion, GOPerimetro, GOArea, GOPitagoras, GOVolumen, GOEcuaciones2x2, GOEcuaciones1x1, 
         GOFracSuma, GOFracResta, GOFracMulti, GOFracDiv, GoProbEcuaciones1x1, GoProbEcuaciones2x2, GOEntSuma, GOEntResta, GOEntMulti, GOEntDiv,
