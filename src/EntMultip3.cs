@@ -21,11 +21,11 @@ public class EntMultip3 : MonoBehaviour
         int num2 = Random.Range(-99, 100);
         string num2A = string.Empty + num2;
 
-        int num3A = Random.Range(-10, 11);
-        string num3 = string.Empty + num3A;
+        int num3 = Random.Range(-10, 11);
+        string num3A = string.Empty + num3;
 
-        ControladorPaneles.Respuesta = num1 * num2*num3A;
+        ControladorPaneles.Respuesta = num1 * num2*num3;
         ContrPanelUno.Respuesta = ControladorPaneles.Respuesta;
-        TextEnunciado.text = "(" + num1A + ")(" + num2A + ")(" + num3 + ")";
+        TextEnunciado.text = "(" + num1A + ")(" + num2A + ")(" + num3A + ")";
     }
 }

@@ -15,19 +15,19 @@ public class EntSum3 : MonoBehaviour
 
     void EstablecerProblema()
     {
-        int num1A = Random.Range(-99, 100);
-        string num1 = string.Empty + num1A;
-        int num2A = Random.Range(-99, 100);
-        string num2 = string.Empty + num2A;
-        int num3A = Random.Range(-99, 100);
-        string num3 = string.Empty + num3A;
+        int num1 = Random.Range(-99, 100);
+        string num1A = string.Empty + num1;
+        int num2 = Random.Range(-99, 100);
+        string num2A = string.Empty + num2;
+        int num3 = Random.Range(-99, 100);
+        string num3A = string.Empty + num3;
 
-        if (num2A < 0)
-            num2 = "(" + num2A + ")";
-        if (num3A < 0)
-            num3 = "(" + num3A + ")";
-        ControladorPaneles.Respuesta = num1A + num2A + num3A;
+        if (num2 < 0)
+            num2A = "(" + num2 + ")";
+        if (num3 < 0)
+            num3A = "(" + num3 + ")";
+        ControladorPaneles.Respuesta = num1 + num2 + num3;
         ContrPanelUno.Respuesta = ControladorPaneles.Respuesta;
-        TextEnunciado.text = string.Empty + num1 + "+" + num2 + "+" + num3;
+        TextEnunciado.text = string.Empty + num1A + "+" + num2A + "+" + num3A;
     }
 }
