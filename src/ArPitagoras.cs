@@ -103,9 +103,9 @@ public class ArPitagoras : MonoBehaviour {
 		
 		// Euclid's formula: 2mn, m²−n², m²+n² always form an integer right triangle, so every
 		// answer is a whole number.
-		float pit1=2*val2*val1;
-		float pit2=(val2*val2-val1*val1);
-		float pit3=(val2*val2+val1*val1);
+		int pit1=2*val2*val1;
+		int pit2=(val2*val2-val1*val1);
+		int pit3=(val2*val2+val1*val1);
 		//configuracion basica del problema, para la variacion
 		ObjetoSombra[seleccion].transform.localScale=new Vector3(ObjetoSombra[seleccion].transform.localScale.x,4*escalas[seleccion],ObjetoSombra[seleccion].transform.localScale.z);
 		Triangulo.transform.localScale=new Vector3(Triangulo.transform.localScale.x,Triangulo.transform.localScale.y,4*escalaT);
@@ -113,7 +113,7 @@ public class ArPitagoras : MonoBehaviour {
 		Texthip.transform.localScale=new Vector3(0.15f,0.3f,1f);
 		Textalt.transform.localScale=new Vector3(0.15f,0.3f,1f);
 		// pit2 is passed as the shadow (base), pit1 as the height and pit3 as the hypotenuse.
-		RedactarProblema(seleccion,System.Convert.ToInt32(pit2),System.Convert.ToInt32(pit1),System.Convert.ToInt32(pit3));
+		RedactarProblema(seleccion,pit2,pit1,pit3);
 	}
 	public void CorroborarEleccion(){
 		//***********************************903******************************
