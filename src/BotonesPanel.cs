@@ -15,7 +15,7 @@ public class BotonesPanel : MonoBehaviour
 
     public void Borrar()
     {
-        TextResp.text = ""+"";
+        TextResp.text = string.Empty;
     }
 
     public void Neg()
@@ -27,7 +27,7 @@ public class BotonesPanel : MonoBehaviour
         }
         else if (TextResp.text == "-")
         {
-            TextResp.text = ""+"";
+            TextResp.text = string.Empty;
         }
         else
         {
